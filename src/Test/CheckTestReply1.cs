@@ -98,7 +98,7 @@ namespace Test
             manager.ActiveBrowser.NavigateTo("http://app-host.example/loader.aspx/");
 
             System.Threading.Thread.Sleep(3000);
-            Pages.Microsoft_Dynamics_CRM.FrameMenuBar.lbl_Username.Wait.ForExists(7000);
+            Pages.Microsoft_Dynamics_CRM.Frame_menuBar.lbl_Username.Wait.ForExists(7000);
             System.Threading.Thread.Sleep(3000);
             Pages.Microsoft_Dynamics_CRM_3.FrameNav.OperationsNobrTag.Click(false);
             System.Threading.Thread.Sleep(3000);

@@ -51,8 +51,8 @@ namespace CRMPerformance_Project
 
             #region データベースクエリ ロジック｡
             {
-                string connectionString = "";
-                string sqlCmd = "";
+                string connectionString = this.Context["ConnectionString"].ToString();
+                string sqlCmd = this.Context["SqlCmd"].ToString();
 
                 using (SqlConnection sqlConn = new SqlConnection(connectionString))
                 {

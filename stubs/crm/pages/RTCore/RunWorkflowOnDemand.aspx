@@ -1,0 +1,5 @@
+<html>
+<body>
+Workflow started.
+</body>
+</html>

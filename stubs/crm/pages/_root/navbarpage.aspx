@@ -1,0 +1,5 @@
+<html>
+<body>
+<nobr>Operations</nobr>
+</body>
+</html>
