@@ -257,8 +257,8 @@ namespace ArtOfTest.WebAii.Core
     public class FrameInfo
     {
         /// <summary>
-        /// Initializes a frame description; <paramref name="recorderFlag"/> is
-        /// kept by the recorder and not used by the look-up.
+        /// Initializes a frame description; <paramref name="query"/> and
+        /// <paramref name="recorderFlag"/> are kept by the recorder and not used by the look-up.
         /// </summary>
         public FrameInfo(string id, string name, string src, string query, int index, bool recorderFlag)
         {
@@ -399,7 +399,7 @@ namespace ArtOfTest.WebAii.Controls.HtmlControls
         public void Click(bool simulateRealClick)
         {
             IWebElement element = this.Locate()
-                ?? throw new InvalidOperationException("No element meets " + string.Join(", ", this.findExpressions));
+                ?? throw new InvalidOperationException("No element meets " + this);
             if (simulateRealClick)
             {
                 element.Click();
