@@ -294,7 +294,13 @@ namespace ArtOfTest.WebAii.Core
         private const string Script = @"
             var rules = Array.prototype.map.call(arguments, function (expression) {
                 var at = expression.indexOf('=');
-                return { key: expression.substring(0, at).toLowerCase(), value: expression.substring(at + 1) };
+                var rule = { key: expression.substring(0, at).toLowerCase(), value: expression.substring(at + 1) };
+                if (rule.key === 'xpath') {
+                    var found = document.evaluate(rule.value, document, null, XPathResult.ORDERED_NODE_SNAPSHOT_TYPE, null);
+                    rule.nodes = [];
+                    for (var i = 0; i < found.snapshotLength; i++) { rule.nodes.push(found.snapshotItem(i)); }
+                }
+                return rule;
             });
             function same(actual, expected) {
                 if (actual === null) { return false; }
@@ -302,11 +308,7 @@ namespace ArtOfTest.WebAii.Core
             }
             function meets(element, rule) {
                 if (rule.key === 'tagname') { return element.tagName.toLowerCase() === rule.value.toLowerCase(); }
-                if (rule.key === 'xpath') {
-                    var found = document.evaluate(rule.value, document, null, XPathResult.ORDERED_NODE_SNAPSHOT_TYPE, null);
-                    for (var i = 0; i < found.snapshotLength; i++) { if (found.snapshotItem(i) === element) { return true; } }
-                    return false;
-                }
+                if (rule.key === 'xpath') { return rule.nodes.indexOf(element) >= 0; }
                 return same(rule.key === 'textcontent' ? element.textContent : element.getAttribute(rule.key), rule.value);
             }
             var all = document.getElementsByTagName('*');
