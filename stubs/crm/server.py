@@ -30,6 +30,7 @@ class Handler(BaseHTTPRequestHandler):
         self.send_response(200)
         self.send_header('Content-Type', mimetypes.guess_type(path)[0] or 'text/html; charset=utf-8')
         self.send_header('Content-Length', str(len(content)))
+        self.send_header('Connection', 'close')
         self.end_headers()
         self.wfile.write(content)
 
