@@ -47,7 +47,8 @@ namespace Test
                 iterations.Select(iteration => iteration.WebTest.Context["DataSource1.ConReqSearch#csv.ContactFName"]).ToArray());
             foreach (WebTestIteration iteration in iterations)
             {
-                Assert.IsTrue(iteration.Passed, iteration.Message);
+                Assert.IsTrue(iteration.Passed, iteration.Message ?? string.Join("; ", iteration.Requests
+                    .Where(request => !request.Passed).Select(request => request.Url + ": " + request.Message)));
                 Assert.AreEqual(9, iteration.Requests.Count);
                 Dictionary<string, object> context = iteration.WebTest.Context;
                 Assert.AreEqual("{00000000-0000-0000-00aa-000010001001}", context["FilterView"]);
