@@ -49,7 +49,7 @@ namespace Test
             {
                 Assert.IsTrue(iteration.Passed, iteration.Message ?? string.Join("; ", iteration.Requests
                     .Where(request => !request.Passed).Select(request => request.Url + ": " + request.Message)));
-                Assert.AreEqual(9, iteration.Requests.Count);
+                Assert.AreEqual(10, iteration.Requests.Count);
                 Dictionary<string, object> context = iteration.WebTest.Context;
                 Assert.AreEqual("{00000000-0000-0000-00aa-000010001001}", context["FilterView"]);
                 Assert.AreEqual("{00000000-0000-0000-00aa-000010001002}", context["FilterView_2"]);
@@ -57,6 +57,12 @@ namespace Test
                 Assert.AreEqual("C2EE9ABB", context["ViewStateG"]);
                 Assert.AreEqual("{00000000-0000-0000-00aa-000010002001}", context["request_param1"]);
                 Assert.IsFalse(context.ContainsKey("AuthenticityToken"));
+
+                RequestResult login = iteration.Requests[3], layout = iteration.Requests[4];
+                Assert.AreEqual("POST __VIEWSTATE=%2FwEPDwULLTE2MTY2ODcyMjlkZA%3D%3D", login.Request.Method + " " + login.Body);
+                Assert.AreEqual("POST http://webhost.example/main.aspx", layout.Request.Method + " " + layout.Url);
+                StringAssert.StartsWith(layout.Body, "layoutInformation=");
+                Assert.AreEqual("text/xml; charset=utf-8", iteration.Requests[5].Request.Body?.ContentType);
 
                 RequestResult workflow = iteration.Requests.Last();
                 Assert.AreEqual("POST", workflow.Request.Method);

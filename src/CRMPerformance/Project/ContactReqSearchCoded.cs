@@ -101,10 +101,13 @@ namespace CRMPerformance_Project
             request6.ParseResponseBodyOnDemand = false;
             extractFormField1.ContextParameterName = "FilterView_2";
             request6.ExtractValues += new global::System.EventHandler<Microsoft.VisualStudio.TestTools.WebTesting.ExtractionEventArgs>(extractFormField1.Extract);
+            request6Body.FormPostParameters.Add("__VIEWSTATE", this.Context["ViewState"].ToString());
+            request6.Method = "POST";
+            request6.Body = request6Body;
             yield return request6;
-            request6Body.FormPostParameters.Add("__VIEWSTATE", "{value of ExtractFormField('__VIEWSTATE')}");
             request8.Method = "POST";
             request8Body.ContentType = "text/xml; charset=utf-8";
+            request8.Body = request8Body;
             #endregion
 
             request7.ThinkTime = 2;
@@ -119,6 +122,8 @@ namespace CRMPerformance_Project
                     "prop_escalatedindate\"},{\"name\":\"customerid\"},{\"name\":\"prioritycode\"},{\"name\":\"statecode\"},{\"name\":\"statuscode\"},{\"name\":\"selrobex_duedata\"},{\"name\":\"s" +
                     "oftprop_managementstatuscode\"}],\"etc\":112,\"incrementalFetching\":0,\"navigationProperties\":[{\"name\":\"customerid (Contact)\"},{\"name\":\"owninguser (SystemUse" +
                     "r)\"}]}}}");
+            request7.Body = request7Body;
+            yield return request7;
             extractFormField1.FieldNameToExtract = "userid";
             extractFormField1.Index = -1;
             extractFormField1.Required = true;
