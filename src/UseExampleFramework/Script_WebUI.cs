@@ -88,11 +88,11 @@ namespace Test
         [TestMethod]
         public void Script_WebUI()
         {
-            Manager aj = Manager.Current;
-            aj.Settings.AnnotateExecution = true;
-            aj.LaunchNewBrowser();
-            aj.Elements.ReturnElementProxyWhenNotFound = true;
-            aj.ActiveBrowser.NavigateTo("http://webhost.example/loader.aspx/");
+            Manager manager = Manager.Current;
+            manager.Settings.AnnotateExecution = true;
+            manager.LaunchNewBrowser();
+            manager.Elements.ReturnElementProxyWhenNotFound = true;
+            manager.ActiveBrowser.NavigateTo("http://webhost.example/loader.aspx/");
             ((Wait) ((HtmlControl) Pages.Microsoft_Dynamics_CRM_3.FrameMenuBar.TdLogoMastHeadBarTableCell).Wait).ForExists(7000);
             Pages.Microsoft_Dynamics_CRM_3.FrameNav.OperationsNobrTag.Click(false);
             base.ActiveBrowser.Close(3000);
