@@ -93,7 +93,7 @@ namespace Test
             manager.LaunchNewBrowser();
             manager.Elements.ReturnElementProxyWhenNotFound = true;
             manager.ActiveBrowser.NavigateTo("http://webhost.example/loader.aspx/");
-            ((Wait) ((HtmlControl) Pages.Microsoft_Dynamics_CRM_3.FrameMenuBar.TdLogoMastHeadBarTableCell).Wait).ForExists(7000);
+            Pages.Microsoft_Dynamics_CRM_3.FrameMenuBar.TdLogoMastHeadBarTableCell.Wait.ForExists(7000);
             Pages.Microsoft_Dynamics_CRM_3.FrameNav.OperationsNobrTag.Click(false);
             base.ActiveBrowser.Close(3000);
         }
